@@ -670,6 +670,7 @@ namespace PirateCubes
                 {
                     deviceManager = new StorageDeviceManager(this, PlayerIndex.One);
                     Components.Add(deviceManager);
+                    deviceManager.DeviceSelectorCanceled += DeviceSelectorCanceled; deviceManager.DeviceDisconnected += DeviceDisconnected;
 
                     if (GV.RequestExit == false)
                     {
@@ -703,6 +704,7 @@ namespace PirateCubes
                 {
                     deviceManager = new StorageDeviceManager(this, PlayerIndex.Two);
                     Components.Add(deviceManager);
+                    deviceManager.DeviceSelectorCanceled += DeviceSelectorCanceled; deviceManager.DeviceDisconnected += DeviceDisconnected;
 
                     if (GV.RequestExit == false)
                     {
@@ -729,6 +731,7 @@ namespace PirateCubes
                 {
                     deviceManager = new StorageDeviceManager(this, PlayerIndex.Three);
                     Components.Add(deviceManager);
+                    deviceManager.DeviceSelectorCanceled += DeviceSelectorCanceled; deviceManager.DeviceDisconnected += DeviceDisconnected;
 
                     if (GV.RequestExit == false)
                     {
@@ -755,6 +758,7 @@ namespace PirateCubes
                 {
                     deviceManager = new StorageDeviceManager(this, PlayerIndex.Four);
                     Components.Add(deviceManager);
+                    deviceManager.DeviceSelectorCanceled += DeviceSelectorCanceled; deviceManager.DeviceDisconnected += DeviceDisconnected;
 
                     if (GV.RequestExit == false)
                     {
@@ -1795,7 +1799,7 @@ namespace PirateCubes
             graphics.GraphicsDevice.Clear(Color.White);
             // Overlays are drawn after the screen inside the same batch, so they cover it. Alpha
             // 200 dims the screen without hiding it completely.
-            spriteBatch.Begin(SpriteBlendMode.AlphaBlend);
+            spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.AlphaBlend);
 
              
          

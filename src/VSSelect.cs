@@ -8,7 +8,6 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using System.Net.NetworkInformation;
 using Microsoft.Xna.Framework.Storage;
-using Microsoft.Xna.Framework.Net;
 using Microsoft.Xna.Framework.Media;
 using System.Xml.Serialization;
 
