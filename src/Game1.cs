@@ -1180,6 +1180,7 @@ namespace PirateCubes
             //--------------------------
             //Controller
             ObjControls.updateGamepad(GV);
+            ObjControls.updateKeyBoard(GV);
             //--------------------------
 
 

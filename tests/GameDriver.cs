@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Storage;
 using PirateCubes;
@@ -54,5 +55,9 @@ sealed class GameDriver : IDisposable
     public void Dispose()
     {
         Game.Dispose();
+        // MonoGame shuts OpenAL down with the game but leaves it marked as running, so the next
+        // game could play no sound; mark it as not started, as in a new process.
+        FieldInfo state = typeof(SoundEffect).GetField("_systemState", BindingFlags.NonPublic | BindingFlags.Static);
+        state.SetValue(null, Enum.ToObject(state.FieldType, 0));
     }
 }
