@@ -1543,8 +1543,9 @@ namespace PirateCubes
                             if (P2.currentFrame == 2 || P2.currentFrame == 3)
                             {
                                 // When both fighters are attacking at once, the opponent's attack
-                                // is resolved first by swapping the roles. The 10 damage below is
-                                // then applied on top of it.
+                                // is resolved first by swapping the roles, with P1.attackFrame
+                                // cleared as above. The 10 damage below is then applied on top of it.
+                                P1.attackFrame = false;
                                 CollisionAttacks(P2, P1,GV);
                             }
                             P2.hitpoints = P2.hitpoints - 10;
@@ -1871,6 +1872,7 @@ namespace PirateCubes
                 {
                     GV.playerTwo.jumpInputFinished = true;
                     GV.playerTwo.jumping = false;
+                    GV.playerTwo.AIjump = false;
                 }
 
                 //Ai conditions to react to and unrand number
@@ -2628,6 +2630,7 @@ namespace PirateCubes
                 GV.playerTwo.hitBox[4] = new Rectangle(0, 0, GV.playerTwo.frame[4].Width, GV.playerTwo.frame[4].Height);
                 GV.playerTwo.hitBox[5] = new Rectangle(0, 0, GV.playerTwo.frame[5].Width, GV.playerTwo.frame[5].Height);
                 GV.playerTwo.hitBox[3] = new Rectangle(0, 0, GV.playerTwo.frame[0].Width, GV.playerTwo.frame[0].Height);
+                GV.playerTwo.attackBox[8] = new Rectangle(0, 0, GV.playerTwo.frame[8].Width, GV.playerTwo.frame[8].Height);
                 GV.playerTwo.Character = 3;
             }
 
@@ -2784,12 +2787,19 @@ namespace PirateCubes
             GV.playerOne.currentFrame = 0;
             GV.playerOne.velocity.X = 2;
             GV.playerOne.velocity.Y = 4;
+            // A shot, grab or draw-in from the last fight ends with it.
+            GV.playerOne.projectileAlive = false;
+            GV.playerOne.grabbed = false;
+            GV.playerOne.drawIn = false;
 
             GV.playerTwo.position.X = tWidth - (2 * GV.playerTwo.frame[0].Width);
             GV.playerTwo.position.Y = tHeight / 2;
             GV.playerTwo.currentFrame = 0;
             GV.playerTwo.velocity.X = 2;
             GV.playerTwo.velocity.Y = 4;
+            GV.playerTwo.projectileAlive = false;
+            GV.playerTwo.grabbed = false;
+            GV.playerTwo.drawIn = false;
             GV.playerTwo.facingDir = true;
 
             GV.loadComplete = true;

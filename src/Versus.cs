@@ -1297,7 +1297,7 @@ namespace PirateCubes
                         {
                             if (P2.currentFrame == 2 || P2.currentFrame == 3) //when both punching or special attacking..
                             {
-
+                                P1.attackFrame = false;
                                 CollisionAttacks(P2, P1, GV);
                             }
 
@@ -2014,6 +2014,7 @@ namespace PirateCubes
                 GV.playerTwo.hitBox[5] = new Rectangle(0, 0, GV.playerTwo.frame[5].Width, GV.playerTwo.frame[5].Height);
                 GV.playerTwo.hitBox[3] = new Rectangle(0, 0, GV.playerTwo.frame[0].Width, GV.playerTwo.frame[0].Height);
 
+                GV.playerTwo.attackBox[8] = new Rectangle(0, 0, GV.playerTwo.frame[8].Width, GV.playerTwo.frame[8].Height);
                 GV.playerTwo.Character = 3;
             }
             else if (GV.CharacterSelectedP2 == 4)
@@ -2186,12 +2187,19 @@ namespace PirateCubes
             GV.playerOne.currentFrame = 0;
             GV.playerOne.velocity.X = 2;
             GV.playerOne.velocity.Y = 4;
+            // A shot, grab or draw-in from the last fight ends with it.
+            GV.playerOne.projectileAlive = false;
+            GV.playerOne.grabbed = false;
+            GV.playerOne.drawIn = false;
 
             GV.playerTwo.position.X = tWidth -2*GV.playerTwo.frame[0].Width;
             GV.playerTwo.position.Y = tHeight / 2;
             GV.playerTwo.currentFrame = 0;
             GV.playerTwo.velocity.X = 2;
             GV.playerTwo.velocity.Y = 4;
+            GV.playerTwo.projectileAlive = false;
+            GV.playerTwo.grabbed = false;
+            GV.playerTwo.drawIn = false;
             GV.playerTwo.facingDir = true;
 
             // loadComplete tells the caller that fighters are ready. drawScreen clears it again

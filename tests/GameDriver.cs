@@ -38,6 +38,35 @@ sealed class GameDriver : IDisposable
         }
     }
 
+    /// <summary>Steps frames until the condition holds; false if it does not within the limit.</summary>
+    public bool Until(Func<bool> condition, int limit = 600)
+    {
+        for (int i = 0; i < limit && !condition(); i++)
+        {
+            Game.RunOneFrame();
+        }
+        return condition();
+    }
+
+    /// <summary>
+    /// From the splash by keys through story select (A twice), with the CPU's opponent set as a
+    /// later stage sets it before the fighters load, and on until the first round is under way.
+    /// </summary>
+    public void StartStory(int opponent)
+    {
+        Press(Keys.A);
+        Press(Keys.A);
+        Press(Keys.A);
+        Press(Keys.A);
+        Press(Keys.A);
+        Until(() => GV.gameMode == "story");
+        GV.CharacterSelectedP2 = opponent;
+        if (!Until(() => GV.loadComplete && !GV.WipeFull && !GV.callWipeOff))
+        {
+            throw new InvalidOperationException("the story did not start: " + GV.gameMode);
+        }
+    }
+
     static List<Keys> HeldKeys
     {
         get { return (List<Keys>)typeof(Keyboard).GetField("_keys", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null); }
