@@ -1,0 +1,59 @@
+using Microsoft.Xna.Framework.Input;
+using PirateCubes;
+using Xunit;
+
+public class VersusTests
+{
+    /// <summary>Keys through versus select: player one on the arrows and A, player two on P.</summary>
+    static void StartVersus(GameDriver driver, int rightPresses)
+    {
+        driver.Press(Keys.A);
+        driver.Press(Keys.A);
+        driver.Press(Keys.Down);
+        driver.Press(Keys.A);
+        Assert.Equal("vsS", driver.GV.gameMode);
+        for (int i = 0; i < rightPresses; i++)
+        {
+            driver.Press(Keys.Right);
+        }
+        driver.Press(Keys.P);
+        driver.Press(Keys.A);
+        driver.Press(Keys.A);
+        driver.Press(Keys.P);
+        driver.Press(Keys.Right);
+        driver.Press(Keys.A);
+        driver.RoundUnderWay();
+    }
+
+    [Fact]
+    public void KeysChooseTrialFightersAndAStage()
+    {
+        using (GameDriver driver = new GameDriver())
+        {
+            StartVersus(driver, 3);
+            Assert.Equal("versus", driver.GV.gameMode);
+            Assert.Equal(1, driver.GV.playerOne.Character);
+            Assert.Equal(1, driver.GV.playerTwo.Character);
+            Assert.Equal(1, driver.GV.stageNumber);
+        }
+    }
+
+    [Fact]
+    public void TheMatchGoesToTheRoundsToWinAndIntoTheRecord()
+    {
+        using (GameDriver driver = new GameDriver())
+        {
+            gameVariables GV = driver.GV;
+            StartVersus(driver, 0);
+            driver.KnockOut(GV.playerTwo);
+            Assert.Equal("versus", GV.gameMode);
+            Assert.Equal(1, GV.playerR[0].wonRound);
+            GV.playerTwo.hitpoints = 0;
+            Assert.True(driver.Until(() => GV.gameMode == "vsS"));
+            Assert.Equal(1, GV.playerR[0].wins[0]);
+            Assert.Equal(1, GV.playerR[1].losses[1]);
+            Assert.Equal(100f, GV.playerR[0].winPer[0]);
+            Assert.Equal(-100f, GV.playerR[1].winPer[1]);
+        }
+    }
+}
