@@ -47,7 +47,6 @@ namespace PirateCubes
                 for (int i = 0; i < maxScores; i++)
                 {
                     data.PlayerName[i] = "-----";
-                    data.Score[i] = 0;
                 }
                 Write(fullpath, data);
                 return;
