@@ -78,9 +78,9 @@ sealed class GameDriver : IDisposable
     /// </summary>
     public void StartStory(int opponent, int stage = 0)
     {
-        for (int i = 0; i < 5 && GV.gameMode != "storyS"; i++)
+        if (GV.gameMode != "storyS")
         {
-            Press(Keys.A);
+            OpenMenuEntry(0);
         }
         Press(Keys.A);
         Press(Keys.A);
@@ -88,6 +88,20 @@ sealed class GameDriver : IDisposable
         Until(() => GV.gameMode == "story");
         GV.CharacterSelectedP2 = opponent;
         RoundUnderWay();
+    }
+
+    /// <summary>By A from the splash or title to the menu, Down to the entry, and A on it.</summary>
+    public void OpenMenuEntry(int entry)
+    {
+        for (int i = 0; i < 2 && GV.gameMode != "menu"; i++)
+        {
+            Press(Keys.A);
+        }
+        for (int i = 0; i < entry; i++)
+        {
+            Press(Keys.Down);
+        }
+        Press(Keys.A);
     }
 
     public void RoundUnderWay()

@@ -49,13 +49,7 @@ public class MenuTests
     {
         using (GameDriver driver = new GameDriver())
         {
-            driver.Press(Keys.A);
-            driver.Press(Keys.A);
-            for (int i = 0; i < entry; i++)
-            {
-                driver.Press(Keys.Down);
-            }
-            driver.Press(Keys.A);
+            driver.OpenMenuEntry(entry);
             Assert.Equal(screen, driver.GV.gameMode);
             driver.Press(Keys.B);
             Assert.Equal("menu", driver.GV.gameMode);
@@ -67,11 +61,7 @@ public class MenuTests
     {
         using (GameDriver driver = new GameDriver())
         {
-            driver.Press(Keys.A);
-            driver.Press(Keys.A);
-            driver.Press(Keys.Down);
-            driver.Press(Keys.Down);
-            driver.Press(Keys.A);
+            driver.OpenMenuEntry(2);
             Assert.Equal("options", driver.GV.gameMode);
             driver.Press(Keys.Left);
             Assert.Equal(25, driver.GV.playerTwo.difficulty);
@@ -96,10 +86,7 @@ public class MenuTests
         {
             bool exiting = false;
             driver.Game.Exiting += (sender, args) => exiting = true;
-            driver.Press(Keys.A);
-            driver.Press(Keys.A);
-            driver.Press(Keys.Up);
-            driver.Press(Keys.A);
+            driver.OpenMenuEntry(5);
             Assert.True(exiting);
         }
     }

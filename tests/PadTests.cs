@@ -48,12 +48,7 @@ public class PadTests
 
             driver.Press(Keys.X);
             Assert.Equal("title", GV.gameMode);
-            driver.Press(Keys.A);
-            for (int i = 0; i < 3; i++)
-            {
-                driver.Press(Keys.Down);
-            }
-            driver.Press(Keys.A);
+            driver.OpenMenuEntry(3);
             driver.Frames(2);
             Assert.Equal("records", GV.gameMode);
 

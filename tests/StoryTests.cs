@@ -11,9 +11,7 @@ public class StoryTests
         using (GameDriver driver = new GameDriver())
         {
             gameVariables GV = driver.GV;
-            driver.Press(Keys.A);
-            driver.Press(Keys.A);
-            driver.Press(Keys.A);
+            driver.OpenMenuEntry(0);
             Assert.Equal("storyS", GV.gameMode);
             driver.Press(Keys.Right);
             Assert.Equal(1, GV.CharacterSelected);
@@ -39,9 +37,7 @@ public class StoryTests
         using (GameDriver driver = new GameDriver())
         {
             Guide.IsTrialMode = trial;
-            driver.Press(Keys.A);
-            driver.Press(Keys.A);
-            driver.Press(Keys.A);
+            driver.OpenMenuEntry(0);
             driver.Press(Keys.Right);
             driver.Press(Keys.Right);
             driver.StartStory(7);

@@ -7,10 +7,7 @@ public class VersusTests
     /// <summary>Keys through versus select: player one on the arrows and A, player two on P.</summary>
     static void StartVersus(GameDriver driver, int rightPresses)
     {
-        driver.Press(Keys.A);
-        driver.Press(Keys.A);
-        driver.Press(Keys.Down);
-        driver.Press(Keys.A);
+        driver.OpenMenuEntry(1);
         Assert.Equal("vsS", driver.GV.gameMode);
         for (int i = 0; i < rightPresses; i++)
         {
