@@ -39,11 +39,13 @@ namespace Microsoft.Xna.Framework.GamerServices
 
     public abstract class Gamer
     {
+        GamerProfile profile;
+
         public string Gamertag { get; protected set; }
 
         public GamerProfile GetProfile()
         {
-            return new GamerProfile();
+            return profile ??= new GamerProfile();
         }
 
         public GamerProfile EndGetProfile(IAsyncResult result)
