@@ -800,10 +800,10 @@ namespace PirateCubes
                             if (controllerInput2.DPad.Left == ButtonState.Pressed && !GV.playerTwo.jumping && GV.playerTwo.currentFrame == 0) { GV.playerTwo.movingL = true; }
                         }
 
-                        // In story mode, player one's dashes come from this block, because the one
-                        // above is limited to versus.
-                        if (controllerInput1.DPad.Right == ButtonState.Pressed && previousGamePadState1.DPad.Right == ButtonState.Released
-                            || controllerInput1.IsButtonDown(Buttons.LeftThumbstickRight) && previousGamePadState1.IsButtonUp(Buttons.LeftThumbstickRight))
+                        // In story mode, player one's dashes come from this block; in versus, from the
+                        // one above.
+                        if (GV.gameMode == "story" && (controllerInput1.DPad.Right == ButtonState.Pressed && previousGamePadState1.DPad.Right == ButtonState.Released
+                            || controllerInput1.IsButtonDown(Buttons.LeftThumbstickRight) && previousGamePadState1.IsButtonUp(Buttons.LeftThumbstickRight)))
                         {
                             if (GV.playerOne.currentFrame == 0)
                             {
@@ -818,8 +818,8 @@ namespace PirateCubes
                             }
                         }
                     
-                        if (controllerInput1.DPad.Left == ButtonState.Pressed && previousGamePadState1.DPad.Left == ButtonState.Released
-                            || controllerInput1.IsButtonDown(Buttons.LeftThumbstickLeft) && previousGamePadState1.IsButtonUp(Buttons.LeftThumbstickLeft))
+                        if (GV.gameMode == "story" && (controllerInput1.DPad.Left == ButtonState.Pressed && previousGamePadState1.DPad.Left == ButtonState.Released
+                            || controllerInput1.IsButtonDown(Buttons.LeftThumbstickLeft) && previousGamePadState1.IsButtonUp(Buttons.LeftThumbstickLeft)))
                         {
                             if (GV.playerOne.currentFrame == 0)
                             {
@@ -1196,6 +1196,9 @@ namespace PirateCubes
                     GV.confirm2 = false;
                     GV.loadComplete = false;
                     GV.WipeFull = false;
+                    GV.wipping = false;
+                    GV.callWipeOn = false;
+                    GV.WipeStarted = false;
                     GV.soundMenuA = true;
                 }
 
@@ -1252,6 +1255,9 @@ namespace PirateCubes
                     GV.confirm2 = false;
                     GV.loadComplete = false;
                     GV.WipeFull = false;
+                    GV.wipping = false;
+                    GV.callWipeOn = false;
+                    GV.WipeStarted = false;
                     GV.soundMenuA = true;
                 }
 
@@ -1286,14 +1292,9 @@ namespace PirateCubes
                     GV.soundAttackP1 = true;
                     GV.playerOne.NCY2 = true;
                 }
-                // The previous-state test checks A twice, and unlike the Y attack it is not gated
-                // on X being up.
-                if (keyboardinput.IsKeyDown(Keys.A) && previousKeyboardState.IsKeyUp(Keys.A) && previousKeyboardState.IsKeyUp(Keys.A)
+                if (keyboardinput.IsKeyDown(Keys.A) && previousKeyboardState.IsKeyUp(Keys.A) && previousKeyboardState.IsKeyUp(Keys.X)
                     && GV.playerOne.currentFrame == 0)
                 {
-                    // This subtracts 50 hit points from player two on every fresh A press from
-                    // idle, even during FightConverse, when the attack itself is held back.
-                    GV.playerTwo.hitpoints -= 50;
                     if (!GV.FightConverse)
                     {
                         GV.playerOne.currentFrame = 2;
@@ -1302,13 +1303,13 @@ namespace PirateCubes
                         GV.playerOne.NCY2 = true;
                     }
                 }
-                // Player two's keyboard attack plays no attack sound, unlike the gamepad version.
-                if (keyboardinput.IsKeyDown(Keys.U) && previousKeyboardState.IsKeyUp(Keys.U) && previousKeyboardState.IsKeyUp(Keys.X)
+                if (keyboardinput.IsKeyDown(Keys.U) && previousKeyboardState.IsKeyUp(Keys.U) && previousKeyboardState.IsKeyUp(Keys.P)
                     && GV.playerTwo.currentFrame == 0 && !GV.FightConverse)
                 {
                     GV.playerTwo.currentFrame = 2;
                     GV.playerTwo.attackFrame = true;
                     GV.playerTwo.NCY2 = true;
+                    GV.soundAttackP2 = true;
                 }
 
                 // Here block is tested on the current key state, not the previous one as on the
@@ -1519,9 +1520,8 @@ namespace PirateCubes
             {
                 if (GV.gameMode == "options") { GV.oppSelect = !GV.oppSelect; GV.soundLeftRight = true; }
                 if (GV.gameMode == "menu") { GV.downPressed = true; }
-                // Up and down switch player one's grid row. This is gated on player two's confirm
-                // flags.
-                if (GV.gameMode == "vsS" && !GV.confirmP2 && !GV.confirmedP2)
+                // Up and down switch player one's grid row while player one is not locked.
+                if (GV.gameMode == "vsS" && !GV.confirmP1 && !GV.confirmedP1)
                 {
                     if (GV.CharacterSelectedP1 == 0) { GV.CharacterSelectedP1 = 5; }
                     else if (GV.CharacterSelectedP1 == 1) { GV.CharacterSelectedP1 = 6; }
@@ -1539,7 +1539,7 @@ namespace PirateCubes
             {
                 if (GV.gameMode == "options") { GV.oppSelect = !GV.oppSelect; GV.soundLeftRight = true; }
                 if (GV.gameMode == "menu") { GV.upPressed = true; }
-                if (GV.gameMode == "vsS" && !GV.confirmP2 && !GV.confirmedP2)
+                if (GV.gameMode == "vsS" && !GV.confirmP1 && !GV.confirmedP1)
                 {
                     if (GV.CharacterSelectedP1 == 0) { GV.CharacterSelectedP1 = 5; }
                     else if (GV.CharacterSelectedP1 == 1) { GV.CharacterSelectedP1 = 6; }
@@ -1722,8 +1722,8 @@ namespace PirateCubes
             }
             
             // Escape is level-triggered. Holding A in the same frame immediately confirms the exit
-            // through the next check.
-            if (keyboardinput.IsKeyDown(Keys.Escape))
+            // through the next check. As with the pad's Back, the menu has no exit prompt.
+            if (keyboardinput.IsKeyDown(Keys.Escape) && GV.gameMode != "menu")
             {
                 GV.RequestExit = true;
             }
@@ -1746,8 +1746,8 @@ namespace PirateCubes
                 GV.stageNumber = 0;
                 GV.soundMenuB = true;
             }
-            // Keyboard return to the title. Start has no key here, and unlike the pad version it
-            // also clears the wipe flags: wipping, callWipeOn and WipeStarted.
+            // Keyboard return to the title. Start has no key here. Like the pad version it also
+            // clears the wipe flags: wipping, callWipeOn and WipeStarted.
             if ( (keyboardinput.IsKeyDown(Keys.A)
                 || keyboardinput.IsKeyDown(Keys.B)
                 || keyboardinput.IsKeyDown(Keys.X)

@@ -24,7 +24,7 @@ sealed class GameDriver : IDisposable
     [DllImport(Sdl)] static extern int SDL_JoystickSetVirtualButton(IntPtr joystick, int button, byte value);
 
     /// <summary>SDL's game controller button numbers.</summary>
-    public const int A = 0, B = 1, X = 2, Y = 3, Back = 4, Start = 6;
+    public const int A = 0, B = 1, X = 2, Y = 3, Back = 4, Start = 6, DPadRight = 14;
 
     public readonly Game1 Game;
     readonly object platform;

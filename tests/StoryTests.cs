@@ -73,6 +73,21 @@ public class StoryTests
     }
 
     [Fact]
+    public void KeyboardAAttacksAsYDoesWithNoDamageOfItsOwn()
+    {
+        using (GameDriver driver = new GameDriver())
+        {
+            driver.StartStory(7);
+            Player one = driver.GV.playerOne, cpu = driver.GV.playerTwo;
+            cpu.position.X = one.position.X + 600;
+            int before = cpu.hitpoints;
+            driver.Press(Keys.A);
+            Assert.Equal(2, one.currentFrame);
+            Assert.Equal(before, cpu.hitpoints);
+        }
+    }
+
+    [Fact]
     public void TwoRoundsWonTakeTheStageWithAHealthBonusAndLoadTheNextOpponent()
     {
         using (GameDriver driver = new GameDriver())

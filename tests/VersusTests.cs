@@ -1,3 +1,4 @@
+using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Input;
 using PirateCubes;
 using Xunit;
@@ -32,6 +33,36 @@ public class VersusTests
             Assert.Equal(1, driver.GV.playerOne.Character);
             Assert.Equal(1, driver.GV.playerTwo.Character);
             Assert.Equal(1, driver.GV.stageNumber);
+        }
+    }
+
+    [Fact]
+    public void UpAndDownMovePlayerOnesRowOnlyWhilePlayerOneIsUnlocked()
+    {
+        using (GameDriver driver = new GameDriver())
+        {
+            Guide.IsTrialMode = false;
+            driver.OpenMenuEntry(1);
+            driver.Press(Keys.P);
+            driver.Press(Keys.Down);
+            Assert.Equal(5, driver.GV.CharacterSelectedP1);
+            driver.Press(Keys.A);
+            driver.Press(Keys.Up);
+            Assert.Equal(5, driver.GV.CharacterSelectedP1);
+        }
+    }
+
+    [Fact]
+    public void OnePadTapWalksAndTheSecondDashes()
+    {
+        using (GameDriver driver = new GameDriver(padAtStart: true))
+        {
+            gameVariables GV = driver.GV;
+            StartVersus(driver, 0);
+            driver.PressPad(GameDriver.DPadRight);
+            Assert.Equal(0, GV.playerOne.currentFrame);
+            driver.PressPad(GameDriver.DPadRight);
+            Assert.NotEqual(0, GV.playerOne.currentFrame);
         }
     }
 
