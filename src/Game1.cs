@@ -670,7 +670,10 @@ namespace PirateCubes
                 {
                     deviceManager = new StorageDeviceManager(this, PlayerIndex.One);
                     Components.Add(deviceManager);
-                    deviceManager.DeviceSelectorCanceled += DeviceSelectorCanceled; deviceManager.DeviceDisconnected += DeviceDisconnected;
+                    deviceManager.DeviceSelectorCanceled += new
+                        EventHandler<StorageDeviceEventArgs>(DeviceSelectorCanceled);
+                    deviceManager.DeviceDisconnected += new
+                        EventHandler<StorageDeviceEventArgs>(DeviceDisconnected);
 
                     if (GV.RequestExit == false)
                     {
@@ -704,7 +707,10 @@ namespace PirateCubes
                 {
                     deviceManager = new StorageDeviceManager(this, PlayerIndex.Two);
                     Components.Add(deviceManager);
-                    deviceManager.DeviceSelectorCanceled += DeviceSelectorCanceled; deviceManager.DeviceDisconnected += DeviceDisconnected;
+                    deviceManager.DeviceSelectorCanceled += new
+                        EventHandler<StorageDeviceEventArgs>(DeviceSelectorCanceled);
+                    deviceManager.DeviceDisconnected += new
+                        EventHandler<StorageDeviceEventArgs>(DeviceDisconnected);
 
                     if (GV.RequestExit == false)
                     {
@@ -731,7 +737,10 @@ namespace PirateCubes
                 {
                     deviceManager = new StorageDeviceManager(this, PlayerIndex.Three);
                     Components.Add(deviceManager);
-                    deviceManager.DeviceSelectorCanceled += DeviceSelectorCanceled; deviceManager.DeviceDisconnected += DeviceDisconnected;
+                    deviceManager.DeviceSelectorCanceled += new
+                        EventHandler<StorageDeviceEventArgs>(DeviceSelectorCanceled);
+                    deviceManager.DeviceDisconnected += new
+                        EventHandler<StorageDeviceEventArgs>(DeviceDisconnected);
 
                     if (GV.RequestExit == false)
                     {
@@ -758,7 +767,10 @@ namespace PirateCubes
                 {
                     deviceManager = new StorageDeviceManager(this, PlayerIndex.Four);
                     Components.Add(deviceManager);
-                    deviceManager.DeviceSelectorCanceled += DeviceSelectorCanceled; deviceManager.DeviceDisconnected += DeviceDisconnected;
+                    deviceManager.DeviceSelectorCanceled += new
+                        EventHandler<StorageDeviceEventArgs>(DeviceSelectorCanceled);
+                    deviceManager.DeviceDisconnected += new
+                        EventHandler<StorageDeviceEventArgs>(DeviceDisconnected);
 
                     if (GV.RequestExit == false)
                     {
@@ -1725,29 +1737,27 @@ namespace PirateCubes
 
                 if (GV.soundAttackP1)
                 {
-                    // Player 1's weapon sound checks both CharacterSelected and
-                    // CharacterSelectedP1. If the two differ, more than one weapon sound can play.
-                    if (GV.CharacterSelected != 5 && GV.CharacterSelectedP1 != 5 && GV.CharacterSelected != 6 && GV.CharacterSelectedP1 != 6 && GV.CharacterSelected != 7 && GV.CharacterSelectedP1 != 7 && GV.CharacterSelected != 8 && GV.CharacterSelectedP1 != 8 && GV.CharacterSelected != 9 && GV.CharacterSelectedP1 != 9)
+                    if (GV.CharacterSelectedP1 != 5 && GV.CharacterSelectedP1 != 6 && GV.CharacterSelectedP1 != 7 && GV.CharacterSelectedP1 != 8 && GV.CharacterSelectedP1 != 9)
                     {
                         soundBank.PlayCue("swordsSwipeP");
 
                     }
-                    if (GV.CharacterSelected == 5 || GV.CharacterSelectedP1 == 5)
+                    if (GV.CharacterSelectedP1 == 5)
                     {
                         soundBank.PlayCue("whip crack");
 
                     }
-                    if (GV.CharacterSelected == 6 || GV.CharacterSelectedP1 == 6)
+                    if (GV.CharacterSelectedP1 == 6)
                     {
                         soundBank.PlayCue("spear");
 
                     }
-                    if (GV.CharacterSelected == 7 || GV.CharacterSelectedP1 == 7)
+                    if (GV.CharacterSelectedP1 == 7)
                     {
                         soundBank.PlayCue("hammer");
 
                     }
-                    if (GV.CharacterSelected == 8 || GV.CharacterSelectedP1 == 8 || GV.CharacterSelected == 9 || GV.CharacterSelectedP1 == 9)
+                    if (GV.CharacterSelectedP1 == 8 || GV.CharacterSelectedP1 == 9)
                     {
                         soundBank.PlayCue("knifessStabs");
 

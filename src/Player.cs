@@ -55,7 +55,7 @@ namespace PirateCubes
         public bool grabbed;
 
         //AI
-        public int difficulty = 50;
+        public int difficulty = 15;
         public bool AIblocking;
         public int AIcounter;
         public bool AIshooting;

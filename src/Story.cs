@@ -1891,8 +1891,8 @@ namespace PirateCubes
                         {
                             // The CPU blocks only when it faces player one from the correct side
                             // and is near ground height.
-                            if ((GV.playerTwo.currentFrame == 0 || GV.playerTwo.currentFrame == 1) && (GV.playerTwo.facingDir == false && GV.playerTwo.position.X <= GV.playerOne.position.X)
-                                || GV.playerTwo.facingDir && GV.playerTwo.position.X >= GV.playerOne.position.X)
+                            if ((GV.playerTwo.currentFrame == 0 || GV.playerTwo.currentFrame == 1) && (GV.playerTwo.facingDir == false && GV.playerTwo.position.X <= GV.playerOne.position.X
+                                || GV.playerTwo.facingDir && GV.playerTwo.position.X >= GV.playerOne.position.X))
                             {
                                 if (GV.playerTwo.position.Y >= tHeight / 2 - 50)
                                 {

@@ -144,9 +144,8 @@ namespace PirateCubes
             {
                 flagRectA.X = tWidth;
 
-                // characterRect1 starts at 1.1905 * width but is reset to 0.98 * width, so after
-                // the first wrap its spacing from flagRectA differs from the opening pass.
-                characterRect1.X = (int)(tWidth * 0.98);
+                // characterRect1 keeps its starting spacing, 0.0095 * width left of flagRectA.
+                characterRect1.X = (int)(tWidth * 0.9905);
             }
             #endregion
         }

@@ -81,7 +81,7 @@ public class VersusTests
             Assert.Equal(1, GV.playerR[0].wins[0]);
             Assert.Equal(1, GV.playerR[1].losses[1]);
             Assert.Equal(100f, GV.playerR[0].winPer[0]);
-            Assert.Equal(-100f, GV.playerR[1].winPer[1]);
+            Assert.Equal(0f, GV.playerR[1].winPer[1]);
         }
     }
 }
