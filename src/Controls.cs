@@ -1293,15 +1293,12 @@ namespace PirateCubes
                     GV.playerOne.NCY2 = true;
                 }
                 if (keyboardinput.IsKeyDown(Keys.A) && previousKeyboardState.IsKeyUp(Keys.A) && previousKeyboardState.IsKeyUp(Keys.X)
-                    && GV.playerOne.currentFrame == 0)
+                    && GV.playerOne.currentFrame == 0 && !GV.FightConverse)
                 {
-                    if (!GV.FightConverse)
-                    {
-                        GV.playerOne.currentFrame = 2;
-                        GV.playerOne.attackFrame = true;
-                        GV.soundAttackP1 = true;
-                        GV.playerOne.NCY2 = true;
-                    }
+                    GV.playerOne.currentFrame = 2;
+                    GV.playerOne.attackFrame = true;
+                    GV.soundAttackP1 = true;
+                    GV.playerOne.NCY2 = true;
                 }
                 if (keyboardinput.IsKeyDown(Keys.U) && previousKeyboardState.IsKeyUp(Keys.U) && previousKeyboardState.IsKeyUp(Keys.P)
                     && GV.playerTwo.currentFrame == 0 && !GV.FightConverse)
