@@ -1272,8 +1272,8 @@ namespace PirateCubes
 
         /// <summary>
         /// Keyboard path, run alongside the pads. Player one uses the arrows, X, Y, A and B. Player
-        /// two uses P (block and versus confirm) and U (attack). It keeps its own previous state
-        /// for edge checks.
+        /// two uses P (block and versus confirm) and U (attack), outside story mode, where the CPU
+        /// plays player two. It keeps its own previous state for edge checks.
         /// </summary>
         public void updateKeyBoard(gameVariables GV)
         {
@@ -1282,7 +1282,7 @@ namespace PirateCubes
             if (GV.gameMode == "versus" || GV.gameMode == "story")
             {
                 if (keyboardinput.IsKeyDown(Keys.X)) { if (GV.playerOne.currentFrame == 0 || GV.playerOne.currentFrame == 1) { if (!GV.playerOne.jumping && !GV.FightConverse) { GV.playerOne.currentFrame = 1; } } }
-                if (keyboardinput.IsKeyDown(Keys.P)) { if (GV.playerTwo.currentFrame == 0 || GV.playerTwo.currentFrame == 1) { if (!GV.playerTwo.jumping && !GV.FightConverse) { GV.playerTwo.currentFrame = 1; } } }
+                if (keyboardinput.IsKeyDown(Keys.P)) { if (GV.playerTwo.currentFrame == 0 || GV.playerTwo.currentFrame == 1) { if (!GV.playerTwo.jumping && !GV.FightConverse && GV.gameMode != "story") { GV.playerTwo.currentFrame = 1; } } }
 
                 if (keyboardinput.IsKeyDown(Keys.Y) && previousKeyboardState.IsKeyUp(Keys.Y) && previousKeyboardState.IsKeyUp(Keys.X)
                     && GV.playerOne.currentFrame == 0 && !GV.FightConverse)
@@ -1301,7 +1301,7 @@ namespace PirateCubes
                     GV.playerOne.NCY2 = true;
                 }
                 if (keyboardinput.IsKeyDown(Keys.U) && previousKeyboardState.IsKeyUp(Keys.U) && previousKeyboardState.IsKeyUp(Keys.P)
-                    && GV.playerTwo.currentFrame == 0 && !GV.FightConverse)
+                    && GV.playerTwo.currentFrame == 0 && !GV.FightConverse && GV.gameMode != "story")
                 {
                     GV.playerTwo.currentFrame = 2;
                     GV.playerTwo.attackFrame = true;

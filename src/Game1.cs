@@ -664,10 +664,12 @@ namespace PirateCubes
                 
                 ObjSplash.SplashDurationCounter = 0;
 
-                // Pressing A ties a device manager to that controller. Load1 false means this
-                // controller has not loaded the store yet.
+                // Pressing A ties a device manager to that controller, in place of the last one,
+                // so a held A leaves one. Load1 false means this controller has not loaded the
+                // store yet.
                 if (GamePad.GetState(PlayerIndex.One).Buttons.A == ButtonState.Pressed && GV.Load1 == false)
                 {
+                    Components.Remove(deviceManager);
                     deviceManager = new StorageDeviceManager(this, PlayerIndex.One);
                     Components.Add(deviceManager);
                     deviceManager.DeviceSelectorCanceled += new
@@ -693,9 +695,10 @@ namespace PirateCubes
                             storeReadyToIniti = true;
 
                         }
-                        else
+                        else if (!Guide.IsVisible)
                         {
-                            // One sign-in pane is shown, and the second argument (false) does not
+                            // One sign-in pane is shown, unless the Guide is still up from an
+                            // earlier frame of a held A. The second argument (false) does not
                             // restrict sign-in to online profiles. Signing in then refreshes GV
                             // through SignedInGamer_SignedIn.
                             Guide.ShowSignIn(1, false);
@@ -705,6 +708,7 @@ namespace PirateCubes
                 }
                 if (GamePad.GetState(PlayerIndex.Two).Buttons.A == ButtonState.Pressed && GV.Load2 == false)
                 {
+                    Components.Remove(deviceManager);
                     deviceManager = new StorageDeviceManager(this, PlayerIndex.Two);
                     Components.Add(deviceManager);
                     deviceManager.DeviceSelectorCanceled += new
@@ -726,7 +730,7 @@ namespace PirateCubes
                             storeReadyToIniti = true;
 
                         }
-                        else
+                        else if (!Guide.IsVisible)
                         {
                             Guide.ShowSignIn(1, false);
                           
@@ -735,6 +739,7 @@ namespace PirateCubes
                 }
                 if (GamePad.GetState(PlayerIndex.Three).Buttons.A == ButtonState.Pressed && GV.Load3 == false)
                 {
+                    Components.Remove(deviceManager);
                     deviceManager = new StorageDeviceManager(this, PlayerIndex.Three);
                     Components.Add(deviceManager);
                     deviceManager.DeviceSelectorCanceled += new
@@ -756,7 +761,7 @@ namespace PirateCubes
                             storeReadyToIniti = true;
 
                         }
-                        else
+                        else if (!Guide.IsVisible)
                         {
                             Guide.ShowSignIn(1, false);
                            
@@ -765,6 +770,7 @@ namespace PirateCubes
                 }
                 if (GamePad.GetState(PlayerIndex.Four).Buttons.A == ButtonState.Pressed && GV.Load4 == false)
                 {
+                    Components.Remove(deviceManager);
                     deviceManager = new StorageDeviceManager(this, PlayerIndex.Four);
                     Components.Add(deviceManager);
                     deviceManager.DeviceSelectorCanceled += new
@@ -786,7 +792,7 @@ namespace PirateCubes
                             storeReadyToIniti = true;
 
                         }
-                        else
+                        else if (!Guide.IsVisible)
                         {
                             Guide.ShowSignIn(1, false);
                           

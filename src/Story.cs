@@ -955,7 +955,7 @@ namespace PirateCubes
                     if (P.facingDir == true)
                         P.position.X = tWidth - P.position.X;
                     if (P.facingDir == false)
-                        P.position.X = tWidth + P.position.X;
+                        P.position.X = tWidth - P.position.X;
                     P.teleportComplete = true;
                 }
 

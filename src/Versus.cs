@@ -693,7 +693,7 @@ namespace PirateCubes
                     }
                     if (P.facingDir == false)
                     {
-                        P.position.X = tWidth + P.position.X;
+                        P.position.X = tWidth - P.position.X;
                     }
                     P.teleportComplete = true;
 

@@ -21,6 +21,25 @@ public class FightTests
     }
 
     [Fact]
+    public void CharacterNineFacingRightTeleportsToTheMirroredX()
+    {
+        using (GameDriver driver = new GameDriver())
+        {
+            driver.StartStory(9);
+            Player cpu = driver.GV.playerTwo;
+            cpu.jumping = false;
+            cpu.facingDir = false;
+            cpu.currentFrame = 3;
+            cpu.frameCounter = cpu.frameDuration[3] / 2;
+            cpu.teleportComplete = false;
+            cpu.position.X = 300;
+            driver.Frames(1);
+            Assert.True(cpu.teleportComplete);
+            Assert.Equal(1280 - 300, cpu.position.X);
+        }
+    }
+
+    [Fact]
     public void AShotInFlightAtTheEndOfAStageDoesNotFollowTheNextOpponent()
     {
         using (GameDriver driver = new GameDriver())

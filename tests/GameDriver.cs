@@ -158,11 +158,11 @@ sealed class GameDriver : IDisposable
         Frames(1);
     }
 
-    /// <summary>Holds the pad's button down for one frame, then lets it go for one.</summary>
-    public void PressPad(int button)
+    /// <summary>Holds the pad's button down for the frames given, then lets it go for one.</summary>
+    public void PressPad(int button, int frames = 1)
     {
         SDL_JoystickSetVirtualButton(pad, button, 1);
-        Frames(1);
+        Frames(frames);
         SDL_JoystickSetVirtualButton(pad, button, 0);
         Frames(1);
     }

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Input;
@@ -27,6 +28,19 @@ public class PadTests
         {
             SignInAndOpenTheStore(driver);
             Assert.True(driver.GV.storeInitialised);
+        }
+    }
+
+    [Fact]
+    public void AHeldPadALeavesOneDeviceManager()
+    {
+        using (GameDriver driver = new GameDriver(padAtStart: true))
+        {
+            driver.Press(Keys.A);
+            driver.PressPad(GameDriver.A, 6);
+            driver.Frames(2);
+            Assert.Equal("menu", driver.GV.gameMode);
+            Assert.Single(driver.Game.Components.OfType<StorageDeviceManager>());
         }
     }
 

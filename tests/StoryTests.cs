@@ -88,6 +88,21 @@ public class StoryTests
     }
 
     [Fact]
+    public void PlayerTwosKeysLeaveTheCpuAlone()
+    {
+        using (GameDriver driver = new GameDriver())
+        {
+            driver.StartStory(7);
+            Player one = driver.GV.playerOne, cpu = driver.GV.playerTwo;
+            cpu.position.X = one.position.X + 600;
+            driver.Press(Keys.U);
+            Assert.False(cpu.attackFrame);
+            driver.Hold(Keys.P);
+            Assert.NotEqual(1, cpu.currentFrame);
+        }
+    }
+
+    [Fact]
     public void TwoRoundsWonTakeTheStageWithAHealthBonusAndLoadTheNextOpponent()
     {
         using (GameDriver driver = new GameDriver())

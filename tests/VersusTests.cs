@@ -67,6 +67,27 @@ public class VersusTests
     }
 
     [Fact]
+    public void CharacterNineFacingRightTeleportsToTheMirroredX()
+    {
+        using (GameDriver driver = new GameDriver())
+        {
+            Guide.IsTrialMode = false;
+            StartVersus(driver, 9);
+            Player one = driver.GV.playerOne;
+            Assert.Equal(9, one.Character);
+            one.jumping = false;
+            one.facingDir = false;
+            one.currentFrame = 3;
+            one.frameCounter = one.frameDuration[3] / 2;
+            one.teleportComplete = false;
+            one.position.X = 300;
+            driver.Frames(1);
+            Assert.True(one.teleportComplete);
+            Assert.InRange(one.position.X, 1280 - 310, 1280 - 290);
+        }
+    }
+
+    [Fact]
     public void TheMatchGoesToTheRoundsToWinAndIntoTheRecord()
     {
         using (GameDriver driver = new GameDriver())
