@@ -1025,9 +1025,11 @@ namespace PirateCubes
                 }
 
                 // stageNumber must be 0 to 7 here because it indexes cueStages directly. All eight
-                // cues are fetched again because stopped cues cannot replay.
+                // cues are fetched again because stopped cues cannot replay; the old ones are
+                // disposed first.
                 if ((cueStages[GV.stageNumber].IsStopped == true || cueStages[GV.stageNumber] == null))
                 {
+                    for (int s = 0; s < 8; s++) { cueStages[s].Dispose(); }
 
                     cueStages[0] = soundBank.GetCue("Bar Stage - n a Barrel o Rum");
                     cueStages[1] = soundBank.GetCue("Noose Stage - The Last Row");
@@ -1084,6 +1086,7 @@ namespace PirateCubes
                     if ((cueStages[GV.stageNumber].IsStopped == true || cueStages[GV.stageNumber] == null))
                     {
 
+                        for (int s = 0; s < 8; s++) { cueStages[s].Dispose(); }
                         cueStages[0] = soundBank.GetCue("Bar Stage - n a Barrel o Rum");
                         cueStages[1] = soundBank.GetCue("Noose Stage - The Last Row");
                         cueStages[2] = soundBank.GetCue("Dock Stage - All Aboard");

@@ -175,6 +175,8 @@ namespace PirateCubes
                 spriteBatch.Draw(skulls[i].sprite, skulls[i].position, Color.Lavender);
             }
             spriteBatch.Draw(controlImageT, controlImageR, Color.White);
+            // Options moves the bar to the left edge, so it is put back under the entries here.
+            whiteR.X = (int)(0.4f * tWidth);
 
             if (highlighted == 0)
             {

@@ -2674,7 +2674,7 @@ namespace PirateCubes
                 GV.playerTwo.attackBox[3] = new Rectangle(0, 0, GV.playerTwo.frame[3].Width, GV.playerTwo.frame[3].Height);
                 GV.playerTwo.hitBox[0] = new Rectangle(0, 0, GV.playerTwo.frame[0].Width, GV.playerTwo.frame[0].Height);
                 GV.playerTwo.hitBox[1] = new Rectangle(0, 0, GV.playerTwo.frame[1].Width, GV.playerTwo.frame[1].Height);
-                GV.playerTwo.hitBox[2] = new Rectangle(0, 0, GV.playerTwo.frame[2].Width, GV.playerTwo.frame[2].Height);
+                GV.playerTwo.hitBox[2] = new Rectangle(0, 0, GV.playerTwo.frame[2].Width / 2, GV.playerTwo.frame[2].Height);
                 GV.playerTwo.hitBox[4] = new Rectangle(0, 0, GV.playerTwo.frame[4].Width, GV.playerTwo.frame[4].Height);
                 GV.playerTwo.hitBox[5] = new Rectangle(0, 0, GV.playerTwo.frame[5].Width, GV.playerTwo.frame[5].Height);
                 GV.playerTwo.Character = 5;
@@ -2806,7 +2806,7 @@ namespace PirateCubes
 
             // The small health portraits are drawn at half the size of player one's idle frame.
             smallcharacterP1 = new Rectangle((int)(0.1f * tWidth), (int)(0.1f * tHeight), GV.playerOne.frame[0].Width / 2, GV.playerOne.frame[0].Height / 2);
-            smallcharacterP2 = new Rectangle((int)(0.8f * tWidth), (int)(0.1f * tHeight), GV.playerOne.frame[0].Width / 2, GV.playerOne.frame[0].Height / 2);
+            smallcharacterP2 = new Rectangle((int)(0.8f * tWidth), (int)(0.1f * tHeight), GV.playerTwo.frame[0].Width / 2, GV.playerTwo.frame[0].Height / 2);
            
             // playerNumber 1 is what collisions check before awarding score, so only player one
             // scores.

@@ -2064,7 +2064,7 @@ namespace PirateCubes
 
                 GV.playerTwo.hitBox[0] = new Rectangle(0, 0, GV.playerTwo.frame[0].Width, GV.playerTwo.frame[0].Height);
                 GV.playerTwo.hitBox[1] = new Rectangle(0, 0, GV.playerTwo.frame[1].Width, GV.playerTwo.frame[1].Height);
-                GV.playerTwo.hitBox[2] = new Rectangle(0, 0, GV.playerTwo.frame[2].Width, GV.playerTwo.frame[2].Height);
+                GV.playerTwo.hitBox[2] = new Rectangle(0, 0, GV.playerTwo.frame[2].Width / 2, GV.playerTwo.frame[2].Height);
                 GV.playerTwo.hitBox[4] = new Rectangle(0, 0, GV.playerTwo.frame[4].Width, GV.playerTwo.frame[4].Height);
                 GV.playerTwo.hitBox[5] = new Rectangle(0, 0, GV.playerTwo.frame[5].Width, GV.playerTwo.frame[5].Height);
 
@@ -2207,7 +2207,7 @@ namespace PirateCubes
             GV.loadComplete = true;
 
             smallcharacterP1 = new Rectangle((int)(0.1f * tWidth), (int)(0.1f * tHeight), GV.playerOne.frame[0].Width / 2, GV.playerOne.frame[0].Height / 2);
-            smallcharacterP2 = new Rectangle((int)(0.8f * tWidth), (int)(0.1f * tHeight), GV.playerOne.frame[0].Width / 2, GV.playerOne.frame[0].Height / 2);
+            smallcharacterP2 = new Rectangle((int)(0.8f * tWidth), (int)(0.1f * tHeight), GV.playerTwo.frame[0].Width / 2, GV.playerTwo.frame[0].Height / 2);
 
             // CheckKO uses playerNumber to choose which side's cry-voice flags to set.
             GV.playerOne.playerNumber = 1;
