@@ -1,3 +1,4 @@
+using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Input;
 using PirateCubes;
@@ -63,6 +64,27 @@ public class VersusTests
             Assert.Equal(0, GV.playerOne.currentFrame);
             driver.PressPad(GameDriver.DPadRight);
             Assert.NotEqual(0, GV.playerOne.currentFrame);
+        }
+    }
+
+    [Fact]
+    public void SpecialsThatMeetAreSettledWithoutEndlessRecursion()
+    {
+        using (GameDriver driver = new GameDriver())
+        {
+            Guide.IsTrialMode = false;
+            StartVersus(driver, 0);
+            // Player two's pick, which only a second pad makes on versus select, loaded afresh.
+            driver.GV.CharacterSelectedP2 = 6;
+            driver.GV.loadComplete = false;
+            driver.RoundUnderWay();
+            Player one = driver.GV.playerOne, two = driver.GV.playerTwo;
+            two.position = one.position - new Vector2(10, 10);
+            one.jumping = two.jumping = false;
+            one.currentFrame = two.currentFrame = 3;
+            one.attackFrame = two.attackFrame = true;
+            driver.Frames(1);
+            Assert.True(one.hitpoints < 100 || two.hitpoints < 100);
         }
     }
 
