@@ -2804,7 +2804,7 @@ namespace PirateCubes
 
             GV.loadComplete = true;
 
-            // The small health portraits are drawn at half the size of player one's idle frame.
+            // The small health portraits are drawn at half the size of each player's idle frame.
             smallcharacterP1 = new Rectangle((int)(0.1f * tWidth), (int)(0.1f * tHeight), GV.playerOne.frame[0].Width / 2, GV.playerOne.frame[0].Height / 2);
             smallcharacterP2 = new Rectangle((int)(0.8f * tWidth), (int)(0.1f * tHeight), GV.playerTwo.frame[0].Width / 2, GV.playerTwo.frame[0].Height / 2);
            
