@@ -10,14 +10,20 @@ public class FightTests
         using (GameDriver driver = new GameDriver())
         {
             driver.StartStory(6);
-            Player one = driver.GV.playerOne, two = driver.GV.playerTwo;
-            two.position = one.position - new Vector2(10, 10);
-            one.jumping = two.jumping = false;
-            one.currentFrame = two.currentFrame = 3;
-            one.attackFrame = two.attackFrame = true;
-            driver.Frames(1);
-            Assert.True(one.hitpoints < 100 || two.hitpoints < 100);
+            MeetInSpecials(driver);
         }
+    }
+
+    /// <summary>Both fighters in their specials, overlapping, for one frame: someone is hit.</summary>
+    internal static void MeetInSpecials(GameDriver driver)
+    {
+        Player one = driver.GV.playerOne, two = driver.GV.playerTwo;
+        two.position = one.position - new Vector2(10, 10);
+        one.jumping = two.jumping = false;
+        one.currentFrame = two.currentFrame = 3;
+        one.attackFrame = two.attackFrame = true;
+        driver.Frames(1);
+        Assert.True(one.hitpoints < 100 || two.hitpoints < 100);
     }
 
     [Fact]
@@ -27,16 +33,22 @@ public class FightTests
         {
             driver.StartStory(9);
             Player cpu = driver.GV.playerTwo;
-            cpu.jumping = false;
-            cpu.facingDir = false;
-            cpu.currentFrame = 3;
-            cpu.frameCounter = cpu.frameDuration[3] / 2;
-            cpu.teleportComplete = false;
-            cpu.position.X = 300;
-            driver.Frames(1);
-            Assert.True(cpu.teleportComplete);
+            TeleportFacingRightFrom300(driver, cpu);
             Assert.Equal(1280 - 300, cpu.position.X);
         }
+    }
+
+    /// <summary>Character 9 at X 300, facing right, steps into the teleport of its special.</summary>
+    internal static void TeleportFacingRightFrom300(GameDriver driver, Player nine)
+    {
+        nine.jumping = false;
+        nine.facingDir = false;
+        nine.currentFrame = 3;
+        nine.frameCounter = nine.frameDuration[3] / 2;
+        nine.teleportComplete = false;
+        nine.position.X = 300;
+        driver.Frames(1);
+        Assert.True(nine.teleportComplete);
     }
 
     [Fact]

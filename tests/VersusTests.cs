@@ -1,4 +1,3 @@
-using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Input;
 using PirateCubes;
@@ -78,13 +77,7 @@ public class VersusTests
             driver.GV.CharacterSelectedP2 = 6;
             driver.GV.loadComplete = false;
             driver.RoundUnderWay();
-            Player one = driver.GV.playerOne, two = driver.GV.playerTwo;
-            two.position = one.position - new Vector2(10, 10);
-            one.jumping = two.jumping = false;
-            one.currentFrame = two.currentFrame = 3;
-            one.attackFrame = two.attackFrame = true;
-            driver.Frames(1);
-            Assert.True(one.hitpoints < 100 || two.hitpoints < 100);
+            FightTests.MeetInSpecials(driver);
         }
     }
 
@@ -97,14 +90,7 @@ public class VersusTests
             StartVersus(driver, 9);
             Player one = driver.GV.playerOne;
             Assert.Equal(9, one.Character);
-            one.jumping = false;
-            one.facingDir = false;
-            one.currentFrame = 3;
-            one.frameCounter = one.frameDuration[3] / 2;
-            one.teleportComplete = false;
-            one.position.X = 300;
-            driver.Frames(1);
-            Assert.True(one.teleportComplete);
+            FightTests.TeleportFacingRightFrom300(driver, one);
             Assert.InRange(one.position.X, 1280 - 310, 1280 - 290);
         }
     }
