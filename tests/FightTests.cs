@@ -1,5 +1,3 @@
-using System;
-using System.Reflection;
 using Microsoft.Xna.Framework;
 using PirateCubes;
 using Xunit;
@@ -76,8 +74,6 @@ public class FightTests
         using (GameDriver driver = new GameDriver())
         {
             driver.StartStory(7);
-            // The CPU's choices come from the story's own Random; a fixed seed makes the run repeatable.
-            typeof(Story).GetField("random", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(driver.Get<Story>("ObjStory"), new Random(0));
             Player one = driver.GV.playerOne, cpu = driver.GV.playerTwo;
             bool jumped = false, landed = false, movedAfter = false;
             for (int i = 0; i < 1500 && !movedAfter; i++)

@@ -74,7 +74,8 @@ sealed class GameDriver : IDisposable
 
     /// <summary>
     /// By keys to story select and through it (A twice), with the stage and the CPU's opponent
-    /// set as the story's own progress sets them, and on until the round is under way.
+    /// set as the story's own progress sets them, and on until the round is under way. The CPU's
+    /// choices come from the story's own Random, seeded here so that every run makes the same ones.
     /// </summary>
     public void StartStory(int opponent, int stage = 0)
     {
@@ -88,6 +89,7 @@ sealed class GameDriver : IDisposable
         Until(() => GV.gameMode == "story");
         GV.CharacterSelectedP2 = opponent;
         RoundUnderWay();
+        typeof(Story).GetField("random", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Get<Story>("ObjStory"), new Random(0));
     }
 
     /// <summary>By A from the splash or title to the menu, Down to the entry, and A on it.</summary>
