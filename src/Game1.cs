@@ -1921,7 +1921,7 @@ namespace PirateCubes
                 }
                 else
                 {
-                    spriteBatch.Draw(whiteT, new Rectangle(0, 0, FixedDrawingWidth, FixedDrawingHeight), new Color((byte)0, (byte)0, (byte)0, (byte)200));
+                    spriteBatch.Draw(whiteT, new Rectangle(0, 0, FixedDrawingWidth, FixedDrawingHeight), new Color(0, 0, 0, 200));
                     spriteBatch.DrawString(font, "Are you sure you want to Exit to Title Screen?", new Vector2(256, 288), Color.White);
                     spriteBatch.DrawString(font, "Yes: Press A", new Vector2(640, 360), Color.Green);
                     spriteBatch.DrawString(font, "No: Press B", new Vector2(640, 432), Color.Red);
@@ -1930,7 +1930,7 @@ namespace PirateCubes
 
             if (GV.PAUSED == true)
             {
-                spriteBatch.Draw(whiteT, new Rectangle(0, 0, FixedDrawingWidth, FixedDrawingHeight), new Color((byte)0, (byte)0, (byte)0, (byte)200));
+                spriteBatch.Draw(whiteT, new Rectangle(0, 0, FixedDrawingWidth, FixedDrawingHeight), new Color(0, 0, 0, 200));
                 spriteBatch.DrawString(font, "Paused", new Vector2(512, 288), Color.White);
                 // The purchase hint shows on the pause screen only in trial mode. Update then
                 // handles X presses while paused.
@@ -1941,7 +1941,7 @@ namespace PirateCubes
             }
             if (GV.disconnectDetected == true)
             {
-                spriteBatch.Draw(whiteT, new Rectangle(0, 0, FixedDrawingWidth, FixedDrawingHeight), new Color((byte)0, (byte)0, (byte)0, (byte)200));
+                spriteBatch.Draw(whiteT, new Rectangle(0, 0, FixedDrawingWidth, FixedDrawingHeight), new Color(0, 0, 0, 200));
                 spriteBatch.DrawString(font, "Please Reconnect Disconnected Controller", new Vector2(256, 288), Color.White);
             }
 

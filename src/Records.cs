@@ -39,7 +39,7 @@ namespace PirateCubes
         {
             for (int i = 0; i < 10; i++)
             {
-                winPer[i] = (float)0.0;
+                winPer[i] = 0f;
                 wins[i] = 0;
                 losses[i] = 0;
             }

@@ -731,7 +731,7 @@ namespace PirateCubes
                 if (GV.Continue == 3)
                 {
                     //Draw behind continue
-                    spriteBatch.Draw(whiteT, new Rectangle(0, 0, tWidth, tHeight), new Color((byte)0, (byte)0, (byte)0, (byte)100));
+                    spriteBatch.Draw(whiteT, new Rectangle(0, 0, tWidth, tHeight), new Color(0, 0, 0, 100));
                     //Draw text
                     spriteBatch.DrawString(font, "Continue?", new Vector2((int)(0.2 * tWidth), (int)(0.4f * tHeight)), Color.White);
                     spriteBatch.DrawString(font, "Yes: Press A", new Vector2((int)(0.5 * tWidth), (int)(0.5f * tHeight)), Color.Green);
@@ -764,7 +764,7 @@ namespace PirateCubes
 
                 if (GV.Continue == 0)
                 {   //No selected so draw game over screen
-                    spriteBatch.Draw(whiteT, new Rectangle(0, 0, tWidth, tHeight), new Color((byte)0, (byte)0, (byte)0, (byte)100));
+                    spriteBatch.Draw(whiteT, new Rectangle(0, 0, tWidth, tHeight), new Color(0, 0, 0, 100));
                     spriteBatch.DrawString(font, "GAME OVER", new Vector2((int)(0.2 * tWidth), (int)(0.4f * tHeight)), Color.White);
                 }
                 //Draw pirate flag to start the wipe
@@ -780,7 +780,7 @@ namespace PirateCubes
             if (GV.Continue == 3)
             {
                 //Draw behind continue
-                spriteBatch.Draw(whiteT, new Rectangle(0, 0, tWidth, tHeight), new Color((byte)0, (byte)0, (byte)0, (byte)100));
+                spriteBatch.Draw(whiteT, new Rectangle(0, 0, tWidth, tHeight), new Color(0, 0, 0, 100));
                 //Draw text
                 spriteBatch.DrawString(font, "Continue?", new Vector2((int)(0.2 * tWidth), (int)(0.4f * tHeight)), Color.White);
                 spriteBatch.DrawString(font, "Yes: Press A", new Vector2((int)(0.5 * tWidth), (int)(0.5f * tHeight)), Color.Green);
@@ -813,7 +813,7 @@ namespace PirateCubes
 
             if (GV.Continue == 0)
             {   //No selected so draw game over screen
-                spriteBatch.Draw(whiteT, new Rectangle(0, 0, tWidth, tHeight), new Color((byte)0, (byte)0, (byte)0, (byte)100));
+                spriteBatch.Draw(whiteT, new Rectangle(0, 0, tWidth, tHeight), new Color(0, 0, 0, 100));
                 spriteBatch.DrawString(font, "GAME OVER", new Vector2((int)(0.4 * tWidth), (int)(0.4f * tHeight)), Color.Red);
             }
 

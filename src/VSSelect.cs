@@ -366,27 +366,27 @@ namespace PirateCubes
             // Left column in red shows playerR[0]; right column in blue shows playerR[1]. The
             // label order must match winPer's index order, 0 through 9. Rows step down by 0.03 of
             // the height, starting at 0.67.
-            spriteBatch.DrawString(fontS, "Sailor Jack: " + (float)GV.playerR[0].winPer[0] + "%", new Vector2(0.15f * tWidth, 0.67f * tHeight), Color.Red);
-            spriteBatch.DrawString(fontS, "Fang Xhe: " + (float)GV.playerR[0].winPer[1] + "%", new Vector2(0.15f * tWidth, 0.70f * tHeight), Color.Red);
-            spriteBatch.DrawString(fontS, "Captain Cannon: " + (float)GV.playerR[0].winPer[2] + "%", new Vector2(0.15f * tWidth, 0.73f * tHeight), Color.Red);
-            spriteBatch.DrawString(fontS, "Captain Peg Leg: " + (float)GV.playerR[0].winPer[3] + "%", new Vector2(0.15f * tWidth, 0.76f * tHeight), Color.Red);
-            spriteBatch.DrawString(fontS, "Bones: " + (float)GV.playerR[0].winPer[4] + "%", new Vector2(0.15f * tWidth, 0.79f * tHeight), Color.Red);
-            spriteBatch.DrawString(fontS, "Mrz Scarlett: " + (float)GV.playerR[0].winPer[5] + "%", new Vector2(0.15f * tWidth, 0.82f * tHeight), Color.Red);
-            spriteBatch.DrawString(fontS, "Inca Inca: " + (float)GV.playerR[0].winPer[6] + "%", new Vector2(0.15f * tWidth, 0.85f * tHeight), Color.Red);
-            spriteBatch.DrawString(fontS, "Mr Boom: " + (float)GV.playerR[0].winPer[7] + "%", new Vector2(0.15f * tWidth, 0.88f * tHeight), Color.Red);
-            spriteBatch.DrawString(fontS, "Viola: " + (float)GV.playerR[0].winPer[8] + "%", new Vector2(0.15f * tWidth, 0.91f * tHeight), Color.Red);
-            spriteBatch.DrawString(fontS, "Comander Nashville: " + (float)GV.playerR[0].winPer[9] + "%", new Vector2(0.15f * tWidth, 0.94f * tHeight), Color.Red);
+            spriteBatch.DrawString(fontS, "Sailor Jack: " + GV.playerR[0].winPer[0] + "%", new Vector2(0.15f * tWidth, 0.67f * tHeight), Color.Red);
+            spriteBatch.DrawString(fontS, "Fang Xhe: " + GV.playerR[0].winPer[1] + "%", new Vector2(0.15f * tWidth, 0.70f * tHeight), Color.Red);
+            spriteBatch.DrawString(fontS, "Captain Cannon: " + GV.playerR[0].winPer[2] + "%", new Vector2(0.15f * tWidth, 0.73f * tHeight), Color.Red);
+            spriteBatch.DrawString(fontS, "Captain Peg Leg: " + GV.playerR[0].winPer[3] + "%", new Vector2(0.15f * tWidth, 0.76f * tHeight), Color.Red);
+            spriteBatch.DrawString(fontS, "Bones: " + GV.playerR[0].winPer[4] + "%", new Vector2(0.15f * tWidth, 0.79f * tHeight), Color.Red);
+            spriteBatch.DrawString(fontS, "Mrz Scarlett: " + GV.playerR[0].winPer[5] + "%", new Vector2(0.15f * tWidth, 0.82f * tHeight), Color.Red);
+            spriteBatch.DrawString(fontS, "Inca Inca: " + GV.playerR[0].winPer[6] + "%", new Vector2(0.15f * tWidth, 0.85f * tHeight), Color.Red);
+            spriteBatch.DrawString(fontS, "Mr Boom: " + GV.playerR[0].winPer[7] + "%", new Vector2(0.15f * tWidth, 0.88f * tHeight), Color.Red);
+            spriteBatch.DrawString(fontS, "Viola: " + GV.playerR[0].winPer[8] + "%", new Vector2(0.15f * tWidth, 0.91f * tHeight), Color.Red);
+            spriteBatch.DrawString(fontS, "Comander Nashville: " + GV.playerR[0].winPer[9] + "%", new Vector2(0.15f * tWidth, 0.94f * tHeight), Color.Red);
 
-            spriteBatch.DrawString(fontS, "Sailor Jack: " + (float)GV.playerR[1].winPer[0] + "%", new Vector2(0.6f * tWidth, 0.67f * tHeight), Color.Blue);
-            spriteBatch.DrawString(fontS, "Fang Xhe: " + (float)GV.playerR[1].winPer[1] + "%", new Vector2(0.6f * tWidth, 0.70f * tHeight), Color.Blue);
-            spriteBatch.DrawString(fontS, "Captain Cannon: " + (float)GV.playerR[1].winPer[2] + "%", new Vector2(0.6f * tWidth, 0.73f * tHeight), Color.Blue);
-            spriteBatch.DrawString(fontS, "Captain Peg Leg: " + (float)GV.playerR[1].winPer[3] + "%", new Vector2(0.6f * tWidth, 0.76f * tHeight), Color.Blue);
-            spriteBatch.DrawString(fontS, "Bones: " + (float)GV.playerR[1].winPer[4] + "%", new Vector2(0.6f * tWidth, 0.79f * tHeight), Color.Blue);
-            spriteBatch.DrawString(fontS, "Mrz Scarlett: " + (float)GV.playerR[1].winPer[5] + "%", new Vector2(0.6f * tWidth, 0.82f * tHeight), Color.Blue);
-            spriteBatch.DrawString(fontS, "Inca Inca: " + (float)GV.playerR[1].winPer[6] + "%", new Vector2(0.6f * tWidth, 0.85f * tHeight), Color.Blue);
-            spriteBatch.DrawString(fontS, "Mr Boom: " + (float)GV.playerR[1].winPer[7] + "%", new Vector2(0.6f * tWidth, 0.88f * tHeight), Color.Blue);
-            spriteBatch.DrawString(fontS, "Viola: " + (float)GV.playerR[1].winPer[8] + "%", new Vector2(0.6f * tWidth, 0.91f * tHeight), Color.Blue);
-            spriteBatch.DrawString(fontS, "Comander Nashville: " + (float)GV.playerR[1].winPer[9] + "%", new Vector2(0.6f * tWidth, 0.94f * tHeight), Color.Blue);
+            spriteBatch.DrawString(fontS, "Sailor Jack: " + GV.playerR[1].winPer[0] + "%", new Vector2(0.6f * tWidth, 0.67f * tHeight), Color.Blue);
+            spriteBatch.DrawString(fontS, "Fang Xhe: " + GV.playerR[1].winPer[1] + "%", new Vector2(0.6f * tWidth, 0.70f * tHeight), Color.Blue);
+            spriteBatch.DrawString(fontS, "Captain Cannon: " + GV.playerR[1].winPer[2] + "%", new Vector2(0.6f * tWidth, 0.73f * tHeight), Color.Blue);
+            spriteBatch.DrawString(fontS, "Captain Peg Leg: " + GV.playerR[1].winPer[3] + "%", new Vector2(0.6f * tWidth, 0.76f * tHeight), Color.Blue);
+            spriteBatch.DrawString(fontS, "Bones: " + GV.playerR[1].winPer[4] + "%", new Vector2(0.6f * tWidth, 0.79f * tHeight), Color.Blue);
+            spriteBatch.DrawString(fontS, "Mrz Scarlett: " + GV.playerR[1].winPer[5] + "%", new Vector2(0.6f * tWidth, 0.82f * tHeight), Color.Blue);
+            spriteBatch.DrawString(fontS, "Inca Inca: " + GV.playerR[1].winPer[6] + "%", new Vector2(0.6f * tWidth, 0.85f * tHeight), Color.Blue);
+            spriteBatch.DrawString(fontS, "Mr Boom: " + GV.playerR[1].winPer[7] + "%", new Vector2(0.6f * tWidth, 0.88f * tHeight), Color.Blue);
+            spriteBatch.DrawString(fontS, "Viola: " + GV.playerR[1].winPer[8] + "%", new Vector2(0.6f * tWidth, 0.91f * tHeight), Color.Blue);
+            spriteBatch.DrawString(fontS, "Comander Nashville: " + GV.playerR[1].winPer[9] + "%", new Vector2(0.6f * tWidth, 0.94f * tHeight), Color.Blue);
 
         }
     }

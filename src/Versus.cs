@@ -523,10 +523,10 @@ namespace PirateCubes
                     // winPer is wins / (wins + losses) * 100, so it runs from 0 to 100. For
                     // example, 3 wins and 1 loss gives 3/4*100 = 75.
                     GV.playerR[0].winPer[GV.playerOne.Character]=(float)GV.playerR[0].wins[GV.playerOne.Character]/
-                        (float)(GV.playerR[0].wins[GV.playerOne.Character] + GV.playerR[0].losses[GV.playerOne.Character])*100;
+                        (GV.playerR[0].wins[GV.playerOne.Character] + GV.playerR[0].losses[GV.playerOne.Character])*100;
 
                     GV.playerR[1].winPer[GV.playerTwo.Character] = (float)
-                        GV.playerR[1].wins[GV.playerTwo.Character] / (float)
+                        GV.playerR[1].wins[GV.playerTwo.Character] /
                         (GV.playerR[1].wins[GV.playerTwo.Character] + GV.playerR[1].losses[GV.playerTwo.Character]) * 100;
 
                     // Round counts are cleared, the confirmation flags are reset, and the game
