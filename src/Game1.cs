@@ -1148,25 +1148,25 @@ namespace PirateCubes
 
                                 try
                                 {
-                                    // RemK starts as a single space. It stays that way unless
+                                    // playerName starts as a single space. It stays that way unless
                                     // player1index is 1 to 4, in which case it takes the gamertag
                                     // of that controller.
-                                    string RemK = " ";
+                                    string playerName = " ";
                                     if (GV.player1index == 1)
                                     {
-                                        RemK = GV.tag1.ToString();
+                                        playerName = GV.tag1.ToString();
                                     }
                                     if (GV.player1index == 2)
                                     {
-                                        RemK = GV.tag2.ToString();
+                                        playerName = GV.tag2.ToString();
                                     }
                                     if (GV.player1index == 3)
                                     {
-                                        RemK = GV.tag3.ToString();
+                                        playerName = GV.tag3.ToString();
                                     }
                                     if (GV.player1index == 4)
                                     {
-                                        RemK = GV.tag4.ToString();
+                                        playerName = GV.tag4.ToString();
                                     }
                                     try
                                     {
@@ -1174,7 +1174,7 @@ namespace PirateCubes
                                         {
                                             // HSD is passed by reference, so SaveHighScore can
                                             // change the records table that ObjRecords shows.
-                                            ObjStore.SaveHighScore(ref ObjRecords.HSD, ObjStore.HighScoresFilename, RemK, GV.playerOne.Score);
+                                            ObjStore.SaveHighScore(ref ObjRecords.HSD, ObjStore.HighScoresFilename, playerName, GV.playerOne.Score);
                                         }
                                     }
                                     catch
@@ -1841,15 +1841,15 @@ namespace PirateCubes
 
             if (GV.gameMode == "menu")
             {
-                ObjMenu.drawScreen2(graphics, spriteBatch, GV);
+                ObjMenu.drawMenuScreen(graphics, spriteBatch, GV);
             }
             if (GV.gameMode == "credits")
             {
-                ObjMenu.drawScreen3(graphics, spriteBatch);
+                ObjMenu.drawCreditsScreen(graphics, spriteBatch);
             }
             if (GV.gameMode == "options")
             {
-                ObjMenu.drawScreen4(graphics, spriteBatch,GV);
+                ObjMenu.drawOptionsScreen(graphics, spriteBatch,GV);
             }
 
 

@@ -93,7 +93,7 @@ namespace PirateCubes
                 spriteBatch.Draw(skulls[i].sprite, skulls[i].position, Color.Lavender);
             }
         }
-        public void drawScreen3(GraphicsDeviceManager graphics, SpriteBatch spriteBatch)
+        public void drawCreditsScreen(GraphicsDeviceManager graphics, SpriteBatch spriteBatch)
         {
             for (int i = 0; i < maxSkulls; i++)
             {
@@ -108,7 +108,7 @@ namespace PirateCubes
         private Rectangle whiteR;
         private Texture2D whiteT;
         private string CreditsString;
-        public void drawScreen4(GraphicsDeviceManager graphics, SpriteBatch spriteBatch,gameVariables GV)
+        public void drawOptionsScreen(GraphicsDeviceManager graphics, SpriteBatch spriteBatch,gameVariables GV)
         {
             for (int i = 0; i < maxSkulls; i++)
             {
@@ -168,7 +168,7 @@ namespace PirateCubes
 
             
         }
-        public void drawScreen2(GraphicsDeviceManager graphics, SpriteBatch spriteBatch, gameVariables GV) 
+        public void drawMenuScreen(GraphicsDeviceManager graphics, SpriteBatch spriteBatch, gameVariables GV) 
         { //MENU 2
             for (int i = 0; i < maxSkulls; i++)
             {

@@ -1880,11 +1880,11 @@ namespace PirateCubes
                     GV.playerOne.currentFrame != 7 && GV.playerTwo.currentFrame != 7)
                 {
                     //Generate a number from 0 to 10 every frame
-                    float num = MathHelper.Lerp(0f, 10f, (float)random.NextDouble());
+                    float chance = MathHelper.Lerp(0f, 10f, (float)random.NextDouble());
 
 
                     //Determines Quantity of AI reacting per time player attacks or shoots
-                    if (num <= 1)
+                    if (chance <= 1)
                     {
                         //Block if player one is attacking
                         if (GV.playerOne.currentFrame == 2 || GV.playerOne.currentFrame == 3)
@@ -1979,7 +1979,7 @@ namespace PirateCubes
                     if (GV.playerTwo.cooldownCounter <= 0)
                     {
                         //Dash AI dependning on score of player one either move towards or away
-                        if (num <= 2 && GV.playerTwo.AImovingCounter <= 0)
+                        if (chance <= 2 && GV.playerTwo.AImovingCounter <= 0)
                         {
                             if (GV.playerTwo.position.Y >= tHeight / 2 - 50)
                             {
@@ -2018,7 +2018,7 @@ namespace PirateCubes
                             }
                         }
                         //Random moving 
-                        else if (num <= 4 && GV.playerTwo.AIjump == false)
+                        else if (chance <= 4 && GV.playerTwo.AIjump == false)
                         {
                             if (GV.playerTwo.position.X > GV.playerOne.position.X)
                             {
@@ -2029,7 +2029,7 @@ namespace PirateCubes
                                 GV.playerTwo.movingR = true;
                             }
                         }
-                        else if (num <= 6 && GV.playerTwo.AIjump == false)
+                        else if (chance <= 6 && GV.playerTwo.AIjump == false)
                         {
                             if (GV.playerTwo.position.X > GV.playerOne.position.X)
                             {
@@ -2041,7 +2041,7 @@ namespace PirateCubes
                             }
                         }
                         //Jump if player behaving differently ot expected
-                        else if (num <= 8 && GV.playerTwo.AIjump == false && GV.playerTwo.AImovingCounter <= 0)
+                        else if (chance <= 8 && GV.playerTwo.AIjump == false && GV.playerTwo.AImovingCounter <= 0)
                         {
                             GV.playerTwo.AIjump = true;
                             GV.playerTwo.AIblocking = false;
@@ -2080,7 +2080,7 @@ namespace PirateCubes
                         }
                         else if (GV.playerTwo.currentFrame == 0)
                         {
-                            if (num <= 1)//Special move
+                            if (chance <= 1)//Special move
                             {
                                 //Special attack Pirate Character
                                 if (GV.playerTwo.Character == 4 && GV.playerTwo.projectileAlive == false)//Special
@@ -2150,7 +2150,7 @@ namespace PirateCubes
                                 GV.playerTwo.AIblocking = false;
                                 GV.playerTwo.AIcounter = 0;
                             }
-                            else if(num <=2)//NC
+                            else if(chance <=2)//NC
                             {
                                 GV.playerTwo.currentFrame = 2;
                                 GV.playerTwo.attackFrame = true;
@@ -2169,7 +2169,7 @@ namespace PirateCubes
                     //Different Cpu AI block behaviour
                     if (GV.playerTwo.AIblocking == true && GV.playerOne.attackFrame == false)
                     {
-                        if (num <= 1)//Special move
+                        if (chance <= 1)//Special move
                         {
                             //Special attack Pirate Character
                             if (GV.playerTwo.Character == 4 && GV.playerTwo.projectileAlive == false)//Special
