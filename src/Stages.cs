@@ -189,9 +189,7 @@ namespace PirateCubes
         {
             if (GV.stageNumber == 7&&GV.Twilight)
             {
-                // The loop runs to 20 to match the size of skulls set in initialise. Change both
-                // together.
-                for (int i = 0; i < 20; i++)
+                for (int i = 0; i < skulls.Length; i++)
                 {
                     skulls[i].position.Y -= skulls[i].velocity.Y;
                     // The skull wraps once it is a full sprite height above the top edge. It then
@@ -512,7 +510,7 @@ namespace PirateCubes
                     // Otherwise only a blue-tinted background shows and the skulls stay hidden.
                     // They also do not move, since update advances them only during Twilight.
                     spriteBatch.Draw(stageT, Rect, Color.Black);
-                    for (int i = 0; i < 20; i++)
+                    for (int i = 0; i < skulls.Length; i++)
                     {
                         spriteBatch.Draw(skulls[i].sprite, skulls[i].position, Color.White);
                     }
